@@ -1,0 +1,33 @@
+using System;
+using System.Threading;
+
+namespace 网络设置器
+{
+    public class OnTimeThread
+    {
+        Thread thread;
+        /// <summary>
+        /// Static, so setting it false stops the loop of every instance after its current sleep.
+        /// </summary>
+        public static bool isRunning = true;
+        string s;
+        private OnTimeThread() { }
+        public OnTimeThread(FrmMain frmMain)
+        {
+            thread = new Thread(new ParameterizedThreadStart(doThread));
+            thread.Start(frmMain);
+            s = frmMain.Text+" v1.0.0.6";
+        }
+        private void doThread(object o) 
+        {
+            while (isRunning)
+            {
+                FrmMain frmMain = (FrmMain)o;
+                // Title becomes the window's original title, the version and the time, refreshed
+                // every 1000 ms.
+                frmMain.Text = s + " " + DateTime.Now;
+                Thread.Sleep(1000);
+            }
+        }
+    }
+}
