@@ -344,11 +344,11 @@ namespace 网络设置器
                 if (item.Name.ToString().Contains("本地连接"))
                 {
                     comboBox1.SelectedItem = item.Name.ToString();
-                    // The description is cut at the first '-', and the last character, normally
-                    // the space before the dash, is dropped. For example, "Intel Adapter - Packet
-                    // Scheduler" becomes "Intel Adapter". If there is no '-', the last character
-                    // of the whole description is dropped.
-                    lblDes.Text = item.Description.Split('-')[0].Remove(item.Description.Split('-')[0].Length-1);
+                    // The description is cut at the first '-', and the trailing white space, normally
+                    // the space before the dash, is trimmed. For example, "Intel Adapter - Packet
+                    // Scheduler" becomes "Intel Adapter". If there is no '-', the whole description
+                    // is kept.
+                    lblDes.Text = item.Description.Split('-')[0].TrimEnd();
                     // Speed is in bits per second, so multiplying by 0.001 twice gives megabits.
                     // For example, 100000000 becomes "100M".
                     lblSpd.Text = (item.Speed * 0.001 * 0.001) + "M";
@@ -465,7 +465,7 @@ namespace 网络设置器
                 if (item.Name.ToString().Contains(curValue))
                 {
                     comboBox1.SelectedItem = item.Name.ToString();
-                    lblDes.Text = item.Description.Split('-')[0].Remove(item.Description.Split('-')[0].Length - 1);
+                    lblDes.Text = item.Description.Split('-')[0].TrimEnd();
                     lblSpd.Text = (item.Speed * 0.001 * 0.001) + "M";
                 }
             }
@@ -1050,7 +1050,9 @@ namespace 网络设置器
 
         private void linkExit_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Application.Exit();
+            // Closing the main window ends the program as Application.Exit does, and also raises
+            // FormClosed under Mono, whose Application.Exit skips it, so ethernet.data is written.
+            this.Close();
         }
 
         private void linkLAbout_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1129,8 +1131,8 @@ namespace 网络设置器
         private void readNetinof()
         {
             // This waits a fixed five seconds for the batch file to write the netsh dump before
-            // reading it. It runs on a worker thread and touches controls directly, which depends
-            // on CheckForIllegalCrossThreadCalls being false.
+            // reading it. It runs on a worker thread and reads comboBox1 and closes the dialog
+            // directly, which depends on CheckForIllegalCrossThreadCalls being false.
             Thread.Sleep(5000);
             StreamReader sr = new StreamReader(".\\data\\网络信息.txt", Encoding.Default);
             StringBuilder sb = new StringBuilder();
@@ -1147,7 +1149,9 @@ namespace 网络设置器
                 }
             }
             sr.Close();
-            doIPInfo(tempList);
+            // The boxes are filled on the form's thread: filling them from this thread races the
+            // form's own drawing, which corrupts memory under Mono.
+            this.Invoke(new Action<List<string>>(doIPInfo), tempList);
             // Closing the progress dialog ends the modal ShowDialog in getCurIPInfo and returns
             // control to the form.
             if (fp != null)

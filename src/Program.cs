@@ -1,8 +1,22 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace 网络设置器
 {
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FrmMain());
+        }
+    }
     public class OnTimeThread
     {
         Thread thread;
