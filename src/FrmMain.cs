@@ -51,8 +51,8 @@ namespace 网络设置器
         public FrmMain()
         {
             InitializeComponent();
-            // Turning this off lets readNetinof and OnTimeThread update controls from other
-            // threads without an exception.
+            // Turning this off lets readNetinof read comboBox1 and close the progress dialog from
+            // its worker thread without an exception.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -282,16 +282,15 @@ namespace 网络设置器
                         tb.SelectionStart = pos;
                         return false;
                     }
-                    // Only the character just before the caret is checked, which is normally the
-                    // one just typed. The index is clamped to 0 when the caret is at the start.
-                    // For example, with "192.168.a" and the caret at 9, only 'a' is tested, and
-                    // the warning selects it.
-                    Match mc = Regex.Match(tb.Text[pos - 1 < 0 ? 0 : pos - 1].ToString(), @"[0-9\.]");
-                    if (!mc.Success)
+                    // Every character is checked, so a character refused while typing still stops a
+                    // later save. For example, with "192.168.a" only 'a' fails, and the warning
+                    // selects it.
+                    Match mc = Regex.Match(tb.Text, @"[^0-9\.]");
+                    if (mc.Success)
                     {
                         MessageBox.Show("输入非法，只能是数字和英文状态下的.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         tb.Focus();
-                        tb.Select(pos - 1 < 0 ? 0 : pos - 1, 1);
+                        tb.Select(mc.Index, 1);
                         return false;
                     }
                 }
@@ -462,7 +461,7 @@ namespace 网络设置器
             string curValue = cb.SelectedItem.ToString();
             foreach (NetworkInterface item in adapters)
             {
-                if (item.Name.ToString().Contains(curValue))
+                if (item.Name.ToString() == curValue)
                 {
                     comboBox1.SelectedItem = item.Name.ToString();
                     lblDes.Text = item.Description.Split('-')[0].TrimEnd();
@@ -1134,24 +1133,34 @@ namespace 网络设置器
             // reading it. It runs on a worker thread and reads comboBox1 and closes the dialog
             // directly, which depends on CheckForIllegalCrossThreadCalls being false.
             Thread.Sleep(5000);
-            StreamReader sr = new StreamReader(".\\data\\网络信息.txt", Encoding.Default);
-            StringBuilder sb = new StringBuilder();
-            List<string> tempList = new List<string>();
-            string s;// 保存一行的值
-            while ((s = sr.ReadLine()) != null)
+            try
             {
-                // Lines are kept only if they contain the selected connection name, so only that
-                // adapter's address and DNS lines reach doIPInfo.
-                if (s.Contains(comboBox1.Text))
+                StreamReader sr = new StreamReader(".\\data\\网络信息.txt", Encoding.Default);
+                StringBuilder sb = new StringBuilder();
+                List<string> tempList = new List<string>();
+                string s;// 保存一行的值
+                while ((s = sr.ReadLine()) != null)
                 {
-                    sb.AppendLine(s);
-                    tempList.Add(s);
+                    // Lines are kept only if they contain the selected connection name in quotes,
+                    // so only that adapter's address and DNS lines reach doIPInfo, not those of a
+                    // connection whose name merely contains it.
+                    if (s.Contains("\"" + comboBox1.Text + "\""))
+                    {
+                        sb.AppendLine(s);
+                        tempList.Add(s);
+                    }
                 }
+                sr.Close();
+                // The boxes are filled on the form's thread: filling them from this thread races the
+                // form's own drawing, which corrupts memory under Mono.
+                this.Invoke(new Action<List<string>>(doIPInfo), tempList);
             }
-            sr.Close();
-            // The boxes are filled on the form's thread: filling them from this thread races the
-            // form's own drawing, which corrupts memory under Mono.
-            this.Invoke(new Action<List<string>>(doIPInfo), tempList);
+            catch (IOException ex)
+            {
+                // The dump is absent or still locked: the boxes are left as they are, the error is
+                // shown on the form's thread, and the progress dialog is still closed below.
+                this.Invoke(new MethodInvoker(delegate { MessageBox.Show("获取IP配置失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
+            }
             // Closing the progress dialog ends the modal ShowDialog in getCurIPInfo and returns
             // control to the form.
             if (fp != null)
@@ -1309,7 +1318,7 @@ namespace 网络设置器
 
         private void linkEthernet_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Point p = linkEthernet.PointToScreen(linkEthernet.Location);
+            Point p = linkEthernet.Parent.PointToScreen(linkEthernet.Location);
             contextMenuStrip1.Items.Clear();
             ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem("获取“" + this.comboBox1.Text + "”IP配置");
             contextMenuStrip1.Items.Add(toolStripMenuItem2);

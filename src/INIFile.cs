@@ -68,9 +68,9 @@ namespace 网络设置器
             sr.Close();
             for(int i=0;i<ss.Count;i++)
             {
-                // Matches the key anywhere in the line, not only before the '='. Only the first
-                // such line changes.
-                if (ss[i].Contains(key))
+                // As in getValue, only the text before the first '=' must equal the key. Only the
+                // first such line changes.
+                if (ss[i].Split('=')[0] == key)
                 {
                     // Text after a second '=' is dropped, so "a=b=c" becomes "a=new".
                     string[] temp = ss[i].Split('=');

@@ -272,7 +272,8 @@ namespace 网络设置器 {
         /// </summary>
         /// <returns>获取当前对象的Hash码</returns>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            // Equal objects have the same BatName, so the hash comes from it alone.
+            return batName == null ? 0 : batName.GetHashCode();
         }
     }
 

@@ -28,9 +28,9 @@ namespace 网络设置器
         private OnTimeThread() { }
         public OnTimeThread(FrmMain frmMain)
         {
+            s = frmMain.Text+" v1.0.0.6";
             thread = new Thread(new ParameterizedThreadStart(doThread));
             thread.Start(frmMain);
-            s = frmMain.Text+" v1.0.0.6";
         }
         private void doThread(object o) 
         {
@@ -38,8 +38,9 @@ namespace 网络设置器
             {
                 FrmMain frmMain = (FrmMain)o;
                 // Title becomes the window's original title, the version and the time, refreshed
-                // every 1000 ms.
-                frmMain.Text = s + " " + DateTime.Now;
+                // every 1000 ms. It is set on the form's own thread, not on this one.
+                string title = s + " " + DateTime.Now;
+                frmMain.BeginInvoke(new MethodInvoker(delegate { frmMain.Text = title; }));
                 Thread.Sleep(1000);
             }
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net.NetworkInformation;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -11,22 +12,6 @@ namespace 网络设置器.Tests
     [TestFixture]
     public class FrmMainTest : Ui
     {
-        /// <summary>
-        /// 本机有 MAC 的网卡
-        /// </summary>
-        static List<NetworkInterface> adaptersWithMAC()
-        {
-            List<NetworkInterface> list = new List<NetworkInterface>();
-            foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
-            {
-                if (item.GetPhysicalAddress().ToString() != "")
-                {
-                    list.Add(item);
-                }
-            }
-            return list;
-        }
-
         [Test]
         public void StartCreatesDataFilesAndListsProfilesAndAdapters()
         {
@@ -38,6 +23,16 @@ namespace 网络设置器.Tests
             ComboBox combo = Get<ComboBox>("comboBox1");
             Assert.AreEqual(adaptersWithMAC().ConvertAll(item => item.Name), combo.Items);
             Assert.AreEqual(0, combo.SelectedIndex);
+
+            // 标题每秒刷新，在窗体自己的线程上设置
+            frm.Dispose();
+            OnTimeThread.isRunning = true;
+            Reopen();
+            List<int> threads = new List<int>();
+            frm.TextChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            WaitFor(() => threads.Count > 0);
+            Assert.AreEqual(Thread.CurrentThread.ManagedThreadId, threads[0]);
+            StringAssert.StartsWith("网络设置器 v1.0.0.6 ", frm.Text);
         }
 
         [Test]
@@ -50,6 +45,11 @@ namespace 网络设置器.Tests
                 Assert.AreEqual(item.Speed / 1000000 + "M", Get<Label>("lblSpd").Text);
                 Assert.AreEqual(item.OperationalStatus == OperationalStatus.Up, Get<RadioButton>("radioButton1").Checked, item.Name);
             }
+
+            // 存下的连接名称是另一个网卡名称的前缀时，选中它不会跳到那个网卡
+            string prefix = reopenWithSavedPrefix();
+            Assert.AreEqual(prefix, Get<ComboBox>("comboBox1").Text);
+            Assert.AreEqual("未启用", Get<Label>("lblDes").Text);
         }
 
         [Test]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,9 +22,47 @@ namespace 网络设置器.Tests
             string dir = Path.Combine(Path.GetTempPath(), "网络设置器-" + Guid.NewGuid());
             Directory.CreateDirectory(dir);
             Directory.SetCurrentDirectory(dir);
+            Reopen();
+        }
+
+        /// <summary>
+        /// 在当前工作目录中打开一个新的 FrmMain
+        /// </summary>
+        protected void Reopen()
+        {
             frm = new FrmMain();
             frm.Show();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 本机有 MAC 的网卡
+        /// </summary>
+        protected static List<NetworkInterface> adaptersWithMAC()
+        {
+            List<NetworkInterface> list = new List<NetworkInterface>();
+            foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (item.GetPhysicalAddress().ToString() != "")
+                {
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 关掉 FrmMain，在 ethernet.data 中存下第一个网卡名称的前缀（如“本地连接”之于“本地连接 2”），再是本机有 MAC
+        /// 的网卡，然后重新打开：存下的比本机的多，网卡列表就是存下的名称。返回那个前缀
+        /// </summary>
+        protected string reopenWithSavedPrefix()
+        {
+            frm.Dispose();
+            List<string> names = adaptersWithMAC().ConvertAll(item => item.Name);
+            names.Insert(0, names[0].Substring(0, names[0].Length - 1));
+            File.WriteAllLines(".\\data\\ethernet.data", names.ToArray());
+            Reopen();
+            return names[0];
         }
 
         [TearDown]
