@@ -39,8 +39,7 @@ namespace 网络设置器
                 FrmMain frmMain = (FrmMain)o;
                 // Title becomes the window's original title, the version and the time, refreshed
                 // every 1000 ms. It is set on the form's own thread, not on this one.
-                string title = s + " " + DateTime.Now;
-                frmMain.BeginInvoke(new MethodInvoker(delegate { frmMain.Text = title; }));
+                frmMain.BeginInvoke(new MethodInvoker(delegate { frmMain.Text = s + " " + DateTime.Now; }));
                 Thread.Sleep(1000);
             }
         }

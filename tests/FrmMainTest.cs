@@ -21,7 +21,7 @@ namespace 网络设置器.Tests
             Assert.AreEqual(new[] { "办公室", "家里", "服务端1-吉林", "客户端1-吉林" }, Get<ListBox>("listBox1").Items);
             Assert.AreEqual(4, File.ReadAllLines(".\\data\\ip.data").Length);
             ComboBox combo = Get<ComboBox>("comboBox1");
-            Assert.AreEqual(adaptersWithMAC().ConvertAll(item => item.Name), combo.Items);
+            Assert.AreEqual(AdaptersWithMAC().ConvertAll(item => item.Name), combo.Items);
             Assert.AreEqual(0, combo.SelectedIndex);
 
             // 标题每秒刷新，在窗体自己的线程上设置
@@ -38,7 +38,7 @@ namespace 网络设置器.Tests
         [Test]
         public void SelectingAdapterShowsDescriptionSpeedAndState()
         {
-            foreach (NetworkInterface item in adaptersWithMAC())
+            foreach (NetworkInterface item in AdaptersWithMAC())
             {
                 Get<ComboBox>("comboBox1").SelectedItem = item.Name;
                 Assert.AreEqual(item.Description.Split('-')[0].Trim(), Get<Label>("lblDes").Text);
@@ -47,7 +47,7 @@ namespace 网络设置器.Tests
             }
 
             // 存下的连接名称是另一个网卡名称的前缀时，选中它不会跳到那个网卡
-            string prefix = reopenWithSavedPrefix();
+            string prefix = ReopenWithSavedPrefix();
             Assert.AreEqual(prefix, Get<ComboBox>("comboBox1").Text);
             Assert.AreEqual("未启用", Get<Label>("lblDes").Text);
         }
@@ -56,7 +56,7 @@ namespace 网络设置器.Tests
         public void ExecuteDisablesAndEnablesAdapter()
         {
             ComboBox combo = Get<ComboBox>("comboBox1");
-            combo.SelectedItem = adaptersWithMAC().Find(item => item.OperationalStatus == OperationalStatus.Up).Name;
+            combo.SelectedItem = AdaptersWithMAC().Find(item => item.OperationalStatus == OperationalStatus.Up).Name;
             string name = combo.Text;
             Get<RadioButton>("radioButton2").Checked = true;
             Click("btnOK");
@@ -67,7 +67,7 @@ namespace 网络设置器.Tests
             Get<RadioButton>("radioButton1").Checked = true;
             Click("btnOK");
             StringAssert.Contains(name + ",启用", Read(".\\data\\ethernet.data"));
-            Assert.AreEqual(adaptersWithMAC().Count, File.ReadAllLines(".\\data\\ethernet.data").Length);
+            Assert.AreEqual(AdaptersWithMAC().Count, File.ReadAllLines(".\\data\\ethernet.data").Length);
         }
 
         [Test]
@@ -136,7 +136,7 @@ namespace 网络设置器.Tests
             File.WriteAllText(".\\data\\网络信息.txt", "");
             Click("linkExit");
             Assert.IsTrue(frm.IsDisposed);
-            Assert.AreEqual(adaptersWithMAC().Count, File.ReadAllLines(".\\data\\ethernet.data").Length);
+            Assert.AreEqual(AdaptersWithMAC().Count, File.ReadAllLines(".\\data\\ethernet.data").Length);
             Assert.IsFalse(File.Exists(".\\data\\temp.bat"));
             Assert.IsFalse(File.Exists(".\\data\\网络信息.txt"));
             Assert.IsFalse(OnTimeThread.isRunning);

@@ -103,7 +103,7 @@ namespace 网络设置器.Tests
             StringAssert.StartsWith("获取IP配置失败：", texts[1]);
 
             // 另一个连接（上面设了静态地址）的名称包含所选连接的名称时，读回的只是所选连接的配置
-            reopenWithSavedPrefix();
+            ReopenWithSavedPrefix();
             Assert.AreEqual(1, Answering(Result(DialogResult.Yes), () => Click("btnDHCP")).Count);
             Assert.AreEqual(new[] { "自动获取", "自动获取", "", "自动获取", "自动获取" }, getCurrentIPConfig());
         }

@@ -38,7 +38,7 @@ namespace 网络设置器.Tests
         /// <summary>
         /// 本机有 MAC 的网卡
         /// </summary>
-        protected static List<NetworkInterface> adaptersWithMAC()
+        protected static List<NetworkInterface> AdaptersWithMAC()
         {
             List<NetworkInterface> list = new List<NetworkInterface>();
             foreach (NetworkInterface item in NetworkInterface.GetAllNetworkInterfaces())
@@ -55,10 +55,10 @@ namespace 网络设置器.Tests
         /// 关掉 FrmMain，在 ethernet.data 中存下第一个网卡名称的前缀（如“本地连接”之于“本地连接 2”），再是本机有 MAC
         /// 的网卡，然后重新打开：存下的比本机的多，网卡列表就是存下的名称。返回那个前缀
         /// </summary>
-        protected string reopenWithSavedPrefix()
+        protected string ReopenWithSavedPrefix()
         {
             frm.Dispose();
-            List<string> names = adaptersWithMAC().ConvertAll(item => item.Name);
+            List<string> names = AdaptersWithMAC().ConvertAll(item => item.Name);
             names.Insert(0, names[0].Substring(0, names[0].Length - 1));
             File.WriteAllLines(".\\data\\ethernet.data", names.ToArray());
             Reopen();
