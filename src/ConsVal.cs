@@ -27,7 +27,7 @@ public const String OEM = " bbs.softsite.example ";
 /// The GUID is the network adapter device class key; each adapter's settings sit in numbered
 /// subkeys under it.
 /// </summary>
-public const String REGKEYNETCARTROOT = @"SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002bE10318}";
+public const String REGKEYNETCARDROOT = @"SYSTEM\CurrentControlSet\Control\Class\{4D36E972-E325-11CE-BFC1-08002bE10318}";
 }
 
 }

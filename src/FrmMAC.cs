@@ -46,7 +46,7 @@ namespace 网络设置器
         private RegistryKey openNetCardKey()
         {
             string des = frmMain.getLblDes().Text;
-            RegistryKey root = Registry.LocalMachine.OpenSubKey(ConsVal.REGKEYNETCARTROOT);
+            RegistryKey root = Registry.LocalMachine.OpenSubKey(ConsVal.REGKEYNETCARDROOT);
             if (root != null)
             {
                 foreach (string subKeyName in root.GetSubKeyNames())

@@ -51,7 +51,7 @@ namespace 网络设置器
         public FrmMain()
         {
             InitializeComponent();
-            // Turning this off lets readNetinof read comboBox1 and close the progress dialog from
+            // Turning this off lets readNetInfo read comboBox1 and close the progress dialog from
             // its worker thread without an exception.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
@@ -78,7 +78,7 @@ namespace 网络设置器
             {
                 NetWork(comboBox1.SelectedItem.ToString(), "停用");
             }
-            writeEhernetList();
+            writeEthernetList();
             reload();
             if (radioButton2.Checked)
             {
@@ -190,7 +190,7 @@ namespace 网络设置器
             // the context menu.
             while ((control = this.GetNextControl(control, true)) != null)
             {
-                control.Click += new EventHandler(allContrlo_Click);
+                control.Click += new EventHandler(allControl_Click);
             }
         }
 
@@ -249,7 +249,7 @@ namespace 网络设置器
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void allContrlo_Click(object sender, EventArgs e)
+        void allControl_Click(object sender, EventArgs e)
         {
             if(contextMenuStrip1.Visible)
                 contextMenuStrip1.Hide();
@@ -468,10 +468,10 @@ namespace 网络设置器
                     lblSpd.Text = (item.Speed * 0.001 * 0.001) + "M";
                 }
             }
-            setStatue(cb);
+            setStatus(cb);
         }
 
-        private void setStatue(ComboBox cb)
+        private void setStatus(ComboBox cb)
         {
             StringBuilder sb = new StringBuilder();
             Shell32.Shell shell = new Shell32.ShellClass();
@@ -489,9 +489,9 @@ namespace 网络设置器
                     sb.Append(verb.Name);
                 }
             }
-            // true means the adapter is disabled (see getStatue), so the 关闭 button is checked.
+            // true means the adapter is disabled (see getStatus), so the 关闭 button is checked.
             // Otherwise 开启 is checked.
-            if (!getStatue(sb.ToString()))
+            if (!getStatus(sb.ToString()))
             {
                 this.radioButton1.Checked = true;
             }
@@ -503,10 +503,10 @@ namespace 网络设置器
 
         /// <summary>
         /// A verb list that contains "启用" means the adapter is currently disabled, so this returns
-        /// true and setStatue checks the 关闭 button. "启用" is tested before "停用". A list with
+        /// true and setStatus checks the 关闭 button. "启用" is tested before "停用". A list with
         /// neither, for example when no folder item matched, counts as enabled.
         /// </summary>
-        private bool getStatue(string s)
+        private bool getStatus(string s)
         {
             if (s.Contains("启用"))
             {
@@ -524,7 +524,7 @@ namespace 网络设置器
         /// <summary>
         /// 把网卡列表情况写到ethernet.data中
         /// </summary>
-        private void writeEhernetList()
+        private void writeEthernetList()
         {
             try
             {
@@ -533,7 +533,7 @@ namespace 网络设置器
                 int index = comboBox1.SelectedIndex;
                 comboBox1.Enabled = false;
                 // Each item is selected in turn so that comboBox1_SelectedIndexChanged and
-                // setStatue refresh the radio buttons. The checked button then gives that
+                // setStatus refresh the radio buttons. The checked button then gives that
                 // adapter's state, and the line is written as "name,启用" or "name,停用". The combo
                 // box is disabled while this runs, and the selection is restored afterwards.
                 for (int i = 0; i < comboBox1.Items.Count; i++)
@@ -565,7 +565,7 @@ namespace 网络设置器
 
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            writeEhernetList();
+            writeEthernetList();
         }
 
         int getAdaptersCount()
@@ -1127,7 +1127,7 @@ namespace 网络设置器
             }
         }
 
-        private void readNetinof()
+        private void readNetInfo()
         {
             // This waits a fixed five seconds for the batch file to write the netsh dump before
             // reading it. It runs on a worker thread and reads comboBox1 and closes the dialog
@@ -1179,10 +1179,10 @@ namespace 网络设置器
             sb.AppendLine("title 正在获取IP配置…");
             sb.AppendLine("netsh -c interface dump > .\\data\\网络信息.txt");
             new MakeBat().runCommonBat(sb);
-            Thread thread = new Thread(new ThreadStart(readNetinof));
+            Thread thread = new Thread(new ThreadStart(readNetInfo));
             thread.Start();
             // fp is assigned only after the worker thread has started. The five-second sleep in
-            // readNetinof is what normally ensures fp exists before that thread tries to close it.
+            // readNetInfo is what normally ensures fp exists before that thread tries to close it.
             fp = new FrmProgress();
             fp.ShowDialog(this);
         }

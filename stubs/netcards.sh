@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # 替身（stand-in）：代替 Windows 注册表中网卡的键。在 Mono 的注册表存储（MONO_REGISTRY_PATH）中，
-# 为本机每个有 MAC 的网络接口在 ConsVal.REGKEYNETCARTROOT 下建一个子键 0000、0001……，
+# 为本机每个有 MAC 的网络接口在 ConsVal.REGKEYNETCARDROOT 下建一个子键 0000、0001……，
 # DriverDesc 为 NetworkInterface 报告的描述（Mono 下即接口名）；已有的键保持原样。
 root="${MONO_REGISTRY_PATH:?}/LocalMachine/system/currentcontrolset/control/class/{4d36e972-e325-11ce-bfc1-08002be10318}"
 mkdir -p "$root"
