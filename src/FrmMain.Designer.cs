@@ -13,8 +13,8 @@ namespace 网络设置器
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            System.IO.File.Delete(".\\data\\temp.bat");
-            System.IO.File.Delete(".\\data\\网络信息.txt");
+            System.IO.File.Delete(ConsVal.TEMPBATFILE);
+            System.IO.File.Delete(ConsVal.NETINFOFILE);
             if (OnTimeThread.isRunning)
             {
                 OnTimeThread.isRunning = false;

@@ -122,7 +122,7 @@ namespace 网络设置器
         private void initMyApplication()
         {
             // 创建临时文件夹
-            DirectoryInfo di = new DirectoryInfo(".\\data");
+            DirectoryInfo di = new DirectoryInfo(ConsVal.DATAFOLDER);
             if (!di.Exists)
             {
                 di.Create();
@@ -130,7 +130,7 @@ namespace 网络设置器
             // 获取所有可用网卡
             getAllEthernet();
             // 初始化快捷输入配置
-            INIFile iniFile = new INIFile(".\\data\\quick.ini");
+            INIFile iniFile = new INIFile(ConsVal.INIFILEPATH);
             if (!iniFile.isINIFileExists())
             {
                 iniFile.createINIFile();
@@ -142,9 +142,9 @@ namespace 网络设置器
             }
 
             // 初始化ip配置
-            if (!File.Exists(".\\data\\ip.data"))
+            if (!File.Exists(ConsVal.IPDATAFILE))
             {
-                StreamWriter sw = new StreamWriter(".\\data\\ip.data");
+                StreamWriter sw = new StreamWriter(ConsVal.IPDATAFILE);
                 sw.WriteLine("办公室,192.168.0.5,255.255.255.0,192.168.0.1,202.98.5.68,202.98.0.68,none");
                 sw.WriteLine("家里,192.168.0.1,255.255.255.0,,202.98.5.68,202.98.0.68,none");
                 sw.WriteLine("服务端1-吉林,192.168.1.5,255.255.255.0,,202.98.5.68,202.98.0.68,none");
@@ -154,15 +154,15 @@ namespace 网络设置器
             getAllIPConfig();
 
             // 初始化MAC配置
-            if (!File.Exists(".\\data\\mac.data"))
+            if (!File.Exists(ConsVal.MACDATAFILE))
             {
-                StreamWriter sw1 = new StreamWriter(".\\data\\mac.data");
+                StreamWriter sw1 = new StreamWriter(ConsVal.MACDATAFILE);
                 sw1.WriteLine("办公室,001201AABB99");
                 sw1.WriteLine("别野,112233445566");
                 sw1.Close();
             }
             // Each line is "name,MAC". A line without a comma throws when the MAC field is read.
-            StreamReader sr1 = new StreamReader(".\\data\\mac.data");
+            StreamReader sr1 = new StreamReader(ConsVal.MACDATAFILE);
             string lineStr1 = "";
             while ((lineStr1 = sr1.ReadLine()) != null)
             {
@@ -365,7 +365,7 @@ namespace 网络设置器
         /// </summary>
         private void getAllIPConfig()
         {
-            StreamReader sr = new StreamReader(".\\data\\ip.data");
+            StreamReader sr = new StreamReader(ConsVal.IPDATAFILE);
             MakeBat mb = null;
             string lineStr = "";
             while ((lineStr = sr.ReadLine()) != null)
@@ -391,7 +391,7 @@ namespace 网络设置器
         {
             try
             {
-                StreamReader sr = new StreamReader(".\\data\\ethernet.data");
+                StreamReader sr = new StreamReader(ConsVal.ETHERNETFILE);
                 int Count = 0;
                 while (sr.ReadLine() != null)
                 {
@@ -420,7 +420,7 @@ namespace 网络设置器
                 }
                 else
                 {
-                    StreamReader sr2 = new StreamReader(".\\data\\ethernet.data");
+                    StreamReader sr2 = new StreamReader(ConsVal.ETHERNETFILE);
                     string lineStr = "";
                     comboBox1.Items.Clear();
                     while ((lineStr = sr2.ReadLine()) != null)
@@ -528,7 +528,7 @@ namespace 网络设置器
         {
             try
             {
-                StreamWriter sw = new StreamWriter(".\\data\\ethernet.data");
+                StreamWriter sw = new StreamWriter(ConsVal.ETHERNETFILE);
                 StringBuilder sb = null;
                 int index = comboBox1.SelectedIndex;
                 comboBox1.Enabled = false;
@@ -642,7 +642,7 @@ namespace 网络设置器
                 }
                 batList.Insert(selectIndex, mb);
                 // The whole file is rewritten from batList, one profile per line, in list order.
-                StreamWriter sw = new StreamWriter(".\\data\\ip.data");
+                StreamWriter sw = new StreamWriter(ConsVal.IPDATAFILE);
                 foreach (MakeBat item in batList)
                 {
                     sw.WriteLine(item);
@@ -787,7 +787,7 @@ namespace 网络设置器
         /// </summary>
         private void memory2Persist()
         {
-            StreamWriter sw = new StreamWriter(".\\data\\ip.data");
+            StreamWriter sw = new StreamWriter(ConsVal.IPDATAFILE);
             foreach (MakeBat item in batList)
             {
                 sw.WriteLine(item);
@@ -949,7 +949,7 @@ namespace 网络设置器
         /// <param name="key"></param>
         private void setSpecValueInTextBox(TextBox tb, string key)
         {
-            INIFile iniFile = new INIFile(".\\data\\quick.ini");
+            INIFile iniFile = new INIFile(ConsVal.INIFILEPATH);
             if (!iniFile.isINIFileExists())
             {
                 return;
@@ -990,7 +990,7 @@ namespace 网络设置器
             // This flag suppresses validation while the five boxes are filled from quick.ini. It
             // must be cleared at the end.
             bQuick = true;
-            INIFile iniFile = new INIFile(".\\data\\quick.ini");
+            INIFile iniFile = new INIFile(ConsVal.INIFILEPATH);
             if (iniFile.isINIFileExists())
             {
                 txtIP.Text = iniFile.getValue("ip");
@@ -1135,7 +1135,7 @@ namespace 网络设置器
             Thread.Sleep(5000);
             try
             {
-                StreamReader sr = new StreamReader(".\\data\\网络信息.txt", Encoding.Default);
+                StreamReader sr = new StreamReader(ConsVal.NETINFOFILE, Encoding.Default);
                 StringBuilder sb = new StringBuilder();
                 List<string> tempList = new List<string>();
                 string s;// 保存一行的值
@@ -1292,7 +1292,7 @@ namespace 网络设置器
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            StreamReader sr = new StreamReader(".\\data\\网络信息.txt", Encoding.Default);
+            StreamReader sr = new StreamReader(ConsVal.NETINFOFILE, Encoding.Default);
             StringBuilder sb = new StringBuilder();
             string s;
             bool flag = false;

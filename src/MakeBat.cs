@@ -150,12 +150,12 @@ namespace 网络设置器 {
             // title text correctly. The append flag is false, so each run overwrites the previous
             // script. The path is relative to the working directory, and the data folder must
             // already exist, or the constructor throws DirectoryNotFoundException.
-            StreamWriter StrW = new StreamWriter(".\\data\\temp.bat", false, Encoding.Default);
+            StreamWriter StrW = new StreamWriter(ConsVal.TEMPBATFILE, false, Encoding.Default);
             StrW.Write(batContent.ToString());
             StrW.Close();
             // Returns as soon as the script is launched without waiting for netsh to finish. The
             // script's own "exit" then closes its console window.
-            Process.Start(".\\data\\temp.bat");
+            Process.Start(ConsVal.TEMPBATFILE);
         }
 
         /// <summary>
@@ -188,10 +188,10 @@ namespace 网络设置器 {
             batContent.AppendLine("@echo 正在设置 WINS");
             batContent.AppendLine("netsh interface ip set wins name=\"" + netName + "\" source=static addr=none");
             batContent.AppendLine("exit");
-            StreamWriter StrW = new StreamWriter(".\\data\\temp.bat", false, Encoding.Default);
+            StreamWriter StrW = new StreamWriter(ConsVal.TEMPBATFILE, false, Encoding.Default);
             StrW.Write(batContent.ToString());
             StrW.Close();
-            Process.Start(".\\data\\temp.bat");
+            Process.Start(ConsVal.TEMPBATFILE);
         }
         /// <summary>
         /// 执行批处理操作，应用自动获取地址
@@ -224,10 +224,10 @@ namespace 网络设置器 {
             batContent.AppendLine("netsh interface ip set wins name=\"" + netName + "\" source=dhcp");
             batContent.AppendLine("title 正在设置(100%%) - 网络设置器 v1.0.0.6");
             batContent.AppendLine("exit");
-            StreamWriter StrW = new StreamWriter(".\\data\\temp.bat", false, Encoding.Default);
+            StreamWriter StrW = new StreamWriter(ConsVal.TEMPBATFILE, false, Encoding.Default);
             StrW.Write(batContent.ToString());
             StrW.Close();
-            Process.Start(".\\data\\temp.bat");
+            Process.Start(ConsVal.TEMPBATFILE);
         }
 
         /// <summary>
@@ -236,10 +236,10 @@ namespace 网络设置器 {
         /// <param name="sbuider">调用者构造的批处理脚本内容</param>
         public void runCommonBat(StringBuilder sbuider) {
             // The caller's text is written as is; it does not pass through CleanArg.
-            StreamWriter StrW = new StreamWriter(".\\data\\temp.bat", false, Encoding.Default);
+            StreamWriter StrW = new StreamWriter(ConsVal.TEMPBATFILE, false, Encoding.Default);
             StrW.Write(sbuider.ToString());
             StrW.Close();
-            Process.Start(".\\data\\temp.bat");
+            Process.Start(ConsVal.TEMPBATFILE);
         }
 
         /// <summary>
