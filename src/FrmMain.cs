@@ -340,9 +340,9 @@ namespace 网络设置器
             loadEthernet();
             foreach (NetworkInterface item in adapters)
             {
-                if (item.Name.ToString().Contains("本地连接"))
+                if (item.Name.Contains("本地连接"))
                 {
-                    comboBox1.SelectedItem = item.Name.ToString();
+                    comboBox1.SelectedItem = item.Name;
                     // The description is cut at the first '-', and the trailing white space, normally
                     // the space before the dash, is trimmed. For example, "Intel Adapter - Packet
                     // Scheduler" becomes "Intel Adapter". If there is no '-', the whole description
@@ -414,7 +414,7 @@ namespace 网络设置器
                         // loadEthernet goes wrong.
                         if (item.GetPhysicalAddress().ToString() != "")
                         {
-                            comboBox1.Items.Add(item.Name.ToString());
+                            comboBox1.Items.Add(item.Name);
                         }
                     }
                 }
@@ -438,7 +438,7 @@ namespace 网络设置器
                 {
                     if (item.GetPhysicalAddress().ToString() != "")
                     {
-                        comboBox1.Items.Add(item.Name.ToString());
+                        comboBox1.Items.Add(item.Name);
                     }
                 }
             }
@@ -461,9 +461,9 @@ namespace 网络设置器
             string curValue = cb.SelectedItem.ToString();
             foreach (NetworkInterface item in adapters)
             {
-                if (item.Name.ToString() == curValue)
+                if (item.Name == curValue)
                 {
-                    comboBox1.SelectedItem = item.Name.ToString();
+                    comboBox1.SelectedItem = item.Name;
                     lblDes.Text = item.Description.Split('-')[0].TrimEnd();
                     lblSpd.Text = (item.Speed * 0.001 * 0.001) + "M";
                 }
@@ -550,7 +550,6 @@ namespace 网络设置器
                         sb.Append(",停用");
                     }
                     sw.WriteLine(sb.ToString());
-                    sb = null;
                 }
                 sw.Close();
                 comboBox1.SelectedIndex = index;
@@ -616,7 +615,7 @@ namespace 网络设置器
             fi.ShowDialog(this);
             // batName is set through BatName by FrmInput. It is reset to "" after saving so that a
             // later cancelled dialog does not reuse the old name.
-            if (batName != null && batName != "" && batName.Length > 0)
+            if (batName != null && batName != "")
             {
                 MakeBat mb = new MakeBat();
                 mb.BatName = batName;
@@ -685,7 +684,7 @@ namespace 网络设置器
             ListBox lb = (ListBox)sender;
             if (lb.SelectedIndex >= 0 && lb.SelectedIndex < lb.Items.Count)
             {
-                string selectedString = ((ListBox)sender).SelectedItem.ToString();
+                string selectedString = lb.SelectedItem.ToString();
                 foreach (MakeBat item in batList)
                 {
                     if (selectedString == item.BatName)
@@ -1136,7 +1135,6 @@ namespace 网络设置器
             try
             {
                 StreamReader sr = new StreamReader(ConsVal.NETINFOFILE, Encoding.Default);
-                StringBuilder sb = new StringBuilder();
                 List<string> tempList = new List<string>();
                 string s;// 保存一行的值
                 while ((s = sr.ReadLine()) != null)
@@ -1146,7 +1144,6 @@ namespace 网络设置器
                     // connection whose name merely contains it.
                     if (s.Contains("\"" + comboBox1.Text + "\""))
                     {
-                        sb.AppendLine(s);
                         tempList.Add(s);
                     }
                 }
